@@ -1,0 +1,546 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace EvreBex
+{
+    public partial class WinBoxForm98 : Form
+    {
+        public string fileName = string.Empty;
+        public string SaveFolder = string.Empty;
+        public bool fitToScreen = false;
+
+        public WinBoxForm98()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// This is static, so every WinBoxForm98 shares it. It holds only the width from the most
+        /// recent IsButtonShowingEllipsis call.
+        /// </summary>
+        static int buttonWidth;
+
+        /// <summary>
+        /// Measures the text with a throwaway Label's PreferredWidth and leaves the result in the
+        /// static buttonWidth. Callers read buttonWidth afterwards, not the return value.
+        /// </summary>
+        private static bool IsButtonShowingEllipsis(Button button)
+        {
+            Label l = new Label();
+            l.Text = button.Text;
+            buttonWidth = l.PreferredWidth;
+            // Because the text may wrap, double-check that the ControlText 
+            // width is larger than the button
+            return buttonWidth > button.Width;
+        }
+
+        /// <summary>
+        /// Sent with HT_CAPTION, this makes Windows treat a press on the title label as a press on
+        /// a real caption and drag the window. It is needed because the form has no border or
+        /// system caption.
+        /// </summary>
+        public const int WM_NCLBUTTONDOWN = 0xA1;
+        public const int HT_CAPTION = 0x2;
+
+        [DllImportAttribute("user32.dll")]
+        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        [DllImportAttribute("user32.dll")]
+        public static extern bool ReleaseCapture();
+
+        private void TextTitleBar_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                // The title label holds mouse capture after its MouseDown. Capture must be
+                // released before WM_NCLBUTTONDOWN so the system move loop gets the mouse.
+                ReleaseCapture();
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+            }
+        }
+
+        /// <summary>
+        /// Packs the buttons left. A non-empty text moves into the lowest free slot and takes its
+        /// source button's Enabled state with it. If every text is empty, the button row is
+        /// removed. It is public so qSave can run it again.
+        /// </summary>
+        public void WinBoxForm98_Load(object sender, EventArgs e)
+        {
+            if ((button1.Text == string.Empty) && (button2.Text == string.Empty) && (button3.Text == string.Empty))
+            {
+                button1.Visible = false;
+                button2.Visible = false;
+                button3.Visible = false;
+
+                // Disposing the button panel takes it out of tableLayoutPanel2. RowCount 2 then
+                // keeps only the title and message rows.
+                tableLayoutPanel6.Dispose();
+                tableLayoutPanel2.RowCount = 2;
+                this.Height -= 35;
+            }
+            else
+            {
+                // Raises the minimum from the designer's 221x107 to 221x152 whenever a button
+                // shows. The 45 px difference equals the fixed height of the button row.
+                MinimumSize = new Size(221, 152);
+
+                // Order matters. The button1 slot is filled first, from button2 or else button3.
+                // The button2 block then runs on that result, and its Visible check stops it from
+                // refilling a slot that was hidden here.
+                if (button1.Text == string.Empty)
+                {
+                    if (button2.Text != string.Empty)
+                    {
+                        button1.Text = button2.Text;
+                        button2.Text = string.Empty;
+                        button2.Visible = false;
+                        if (button2.Enabled == false)
+                        {
+                            button1.Enabled = false;
+                        }
+                        else
+                        {
+                            button1.Enabled = true;
+                        }
+                    }
+                    else
+                    {
+                        if (button3.Text != string.Empty)
+                        {
+                            button1.Text = button3.Text;
+                            button3.Text = string.Empty;
+                            button3.Visible = false;
+                            button2.Visible = false;
+                            // Keeps columns 0 to 2 (button1, the 9 px gap, button2), so the
+                            // remaining buttons pack left.
+                            tableLayoutPanel6.ColumnCount = 3;
+
+                            IsButtonShowingEllipsis(button1);
+                            if (buttonWidth < button1.Width)
+                            { }
+                            else
+                            {
+                                // Widens by the overflow plus 10 px. For example, 80 px of text in
+                                // a 60 px button adds 30.
+                                this.Width += (buttonWidth - button1.Width) + 10;
+                            }
+
+                            if (button3.Enabled == false)
+                            {
+                                button1.Enabled = false;
+                            }
+                            else
+                            {
+                                button1.Enabled = true;
+                            }
+
+                        }
+                        else
+                        {
+                            button1.Visible = false;
+                            button2.Visible = false;
+                            button3.Visible = false;
+
+                            tableLayoutPanel6.Dispose();
+                            tableLayoutPanel2.RowCount = 2;
+                            this.Height -= 35;
+                        }
+                    }
+                }
+
+                if ((button2.Text == string.Empty) && (button2.Visible == true))
+                {
+                    if (button3.Text != string.Empty)
+                    {
+                        button2.Text = button3.Text;
+                        button3.Text = string.Empty;
+                        button3.Visible = false;
+                        tableLayoutPanel6.ColumnCount = 3;
+
+                        IsButtonShowingEllipsis(button2);
+                        if (buttonWidth < button2.Width)
+                        { }
+                        else
+                        {
+                            this.Width += (buttonWidth - button2.Width) + 30;
+                        }
+
+                        if (button3.Enabled == false)
+                        {
+                            button2.Enabled = false;
+                        }
+                        else
+                        {
+                            button2.Enabled = true;
+                        }
+                    }
+                    else
+                    {
+                        button3.Visible = false;
+                        button2.Visible = false;
+                        // With one column, only button1's cell stays in the grid.
+                        tableLayoutPanel6.ColumnCount = 1;
+
+                        IsButtonShowingEllipsis(button1);
+                        if (buttonWidth < button1.Width)
+                        { }
+                        else
+                        {
+                            this.Width += (buttonWidth - button2.Width) + 10;
+                        }
+                    }
+                }
+
+                if ((button3.Text == string.Empty) && (button3.Visible == true))
+                {
+                    button3.Visible = false;
+                    tableLayoutPanel6.ColumnCount = 3;
+                }
+            }
+
+            // MinimumSize still clamps this. A short message cannot make the form narrower than
+            // 221 px, or shorter than 152 px when buttons show.
+            if ((82 + TextMessageBox.PreferredWidth) < this.Width)
+            {
+                this.Width = 82 + TextMessageBox.PreferredWidth;
+            }
+            else
+            {
+                this.Width = 82 + TextMessageBox.PreferredWidth;
+            }
+
+            if ((82 + TextMessageBox.PreferredHeight) < Height)
+            {
+                this.Height = 82 + TextMessageBox.PreferredHeight;
+            }
+            else
+            {
+                this.Height = 82 + TextMessageBox.PreferredHeight;
+            }
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.ShowDialog();
+        }
+
+        /// <summary>
+        /// Captures only this window, by its handle, into the file chosen in the dialog.
+        /// </summary>
+        private void saveFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ScreenCapture sc = new ScreenCapture();
+
+            System.Drawing.Image img = sc.CaptureScreen();
+            System.Windows.Forms.PictureBox pb = new System.Windows.Forms.PictureBox();
+            pb.Image = img;
+
+            sc.CaptureWindowToFile(this.Handle, saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+
+            pb.Dispose();
+        }
+
+        /// <summary>
+        /// All three buttons share this handler. A pressed button (b1, b2 or b3) gets a black inset
+        /// border, 3 px on the left and top and 1 px on the right and bottom.
+        /// </summary>
+        private void button1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            System.Drawing.Rectangle r = senderObject.ClientRectangle;
+
+            if (!(focusedButton1 && focusedButton2) || !focusedButton3)
+            {
+                ControlPaint.DrawBorder(e.Graphics, r,
+          Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
+          Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
+          Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
+          Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset);
+            }
+            else
+            {
+                if (!(!focusedButton1 && !focusedButton2) || focusedButton3)
+                {
+                    ControlPaint.DrawBorder(e.Graphics, r,
+          Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
+          Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
+          Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
+          Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Outset);
+                }
+            }
+
+            // The button is matched by Name, so renaming a button in the designer silently drops
+            // its pressed border.
+            if (((b1 == true) && (senderObject.Name == "button1")))
+            {
+                ControlPaint.DrawBorder(e.Graphics, r,
+            Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset);
+            }
+            else if ((b2 == true) && (senderObject.Name == "button2"))
+            {
+                ControlPaint.DrawBorder(e.Graphics, r,
+            Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset);
+            }
+            else if ((b3 == true) && (senderObject.Name == "button3"))
+            {
+                ControlPaint.DrawBorder(e.Graphics, r,
+            Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset,
+            Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset);
+            }
+        }
+
+        /// <summary>
+        /// The focusedButton flags follow Enter and Leave. The b flags are true while the mouse
+        /// button or Space is held on that button.
+        /// </summary>
+        bool focusedButton1 = false;
+        bool focusedButton2 = false;
+        bool focusedButton3 = false;
+
+        bool b1 = false;
+        bool b2 = false;
+        bool b3 = false;
+
+        /// <summary>
+        /// Enter, Leave, MouseDown, MouseUp, KeyDown and KeyUp are shared by all three buttons.
+        /// Each one sets the sender's flag, then Refresh repaints it at once.
+        /// </summary>
+        private void button1_Enter(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            if (senderObject.Name == "button1")
+            {
+                focusedButton1 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button2")
+            {
+                focusedButton2 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button3")
+            {
+                focusedButton3 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+        }
+
+        private void button1_Leave(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            if (senderObject.Name == "button1")
+            {
+                focusedButton1 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button2")
+            {
+                focusedButton2 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button3")
+            {
+                focusedButton3 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+        }
+
+        private void button1_MouseHover(object sender, EventArgs e)
+        {
+        }
+
+        private void button1_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            if (senderObject.Name == "button1")
+            {
+                b1 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button2")
+            {
+                b2 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button3")
+            {
+                b3 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+        }
+
+        private void button1_MouseUp(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            if (senderObject.Name == "button1")
+            {
+                b1 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button2")
+            {
+                b2 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if (senderObject.Name == "button3")
+            {
+                b3 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Only Space sets the pressed state, so other keys leave the border unchanged.
+        /// </summary>
+        private void button1_KeyDown(object sender, KeyEventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            if ((senderObject.Name == "button1") && (e.KeyCode == Keys.Space))
+            {
+                b1 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if ((senderObject.Name == "button2") && (e.KeyCode == Keys.Space))
+            {
+                b2 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if ((senderObject.Name == "button3") && (e.KeyCode == Keys.Space))
+            {
+                b3 = true;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+        }
+
+        private void button1_KeyUp(object sender, KeyEventArgs e)
+        {
+            System.Windows.Forms.Button senderObject = (System.Windows.Forms.Button)sender;
+
+            if ((senderObject.Name == "button1") && (e.KeyCode == Keys.Space))
+            {
+                b1 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if ((senderObject.Name == "button2") && (e.KeyCode == Keys.Space))
+            {
+                b2 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+            else if ((senderObject.Name == "button3") && (e.KeyCode == Keys.Space))
+            {
+                b3 = false;
+                senderObject.Refresh();
+                senderObject.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// This is the batch path. It shows the form and pumps messages 10000 times so layout and
+        /// painting finish before the capture. Show also raises Load, so the packing runs a second
+        /// time on texts that have already moved. The window is then saved as a PNG and the form
+        /// closes.
+        /// </summary>
+        public void qSave(String fName, String folName)
+        {
+            Show();
+            int i = 0;
+            do
+            {
+                Application.DoEvents();
+                i++;
+            }
+            while (i != 10000);
+
+            EventArgs ev = new EventArgs();
+
+            WinBoxForm98_Load(this, ev);
+
+            ScreenCapture sc = new ScreenCapture();
+
+            System.Drawing.Image img = sc.CaptureScreen();
+            System.Windows.Forms.PictureBox pb = new System.Windows.Forms.PictureBox();
+            pb.Image = img;
+
+            // The path is joined with a plain backslash. No ".png" is added, so fName must carry
+            // its own extension.
+            string fileNa = folName + "\\" + fName;
+
+            sc.CaptureWindowToFile(this.Handle, fileNa, System.Drawing.Imaging.ImageFormat.Png);
+
+            pb.Dispose();
+
+            i = 0;
+            do
+            {
+                Application.DoEvents();
+                ++i;
+            }
+            while (i != 10000);
+
+            Close();
+        }
+
+        private void WinBoxForm98_Shown(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Builds a fresh form from this one's title, gradient colours, message, button texts and
+        /// icon, shows it, then closes this one. The new form runs its own Load on Show, so the
+        /// packing is redone from the copied texts.
+        /// </summary>
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            WinBoxForm98 a = new WinBoxForm98();
+            a.textTitleBar.Text = textTitleBar.Text;
+            a.textTitleBar.GradientColorOne = textTitleBar.GradientColorOne;
+            a.textTitleBar.GradientColorTwo = textTitleBar.GradientColorTwo;
+            a.TextMessageBox.Text = TextMessageBox.Text;
+            a.button1.Text = button1.Text;
+            a.button2.Text = button2.Text;
+            a.button3.Text = button3.Text;
+            a.ImageIcon.Image = ImageIcon.Image;
+            a.Show();
+            Close();
+        }
+    }
+}
