@@ -1133,11 +1133,12 @@ namespace ErrorDesigner
             int colStart = grid.SelectedCells[0].ColumnIndex;//get the column index of the selected cells
                                                              //add rows into dataGridView1
 
-            if (grid.Rows.Count < (rowStart + lineList.Length))
+            if (grid.Rows.Count - 1 < (rowStart + lineList.Length))
             {
-                // The grid is grown just enough to hold every pasted line. E.g. 3 rows, start at
-                // row 2 and 4 lines: 2 + 4 - 3 = 3 rows are added.
-                grid.Rows.Add(rowStart + lineList.Length - grid.Rows.Count);
+                // The grid is grown just enough to hold every pasted line before its blank new-row
+                // entry. E.g. 3 rows and the new row, start at row 2 and 4 lines: 2 + 4 - 3 = 3
+                // rows are added.
+                grid.Rows.Add(rowStart + lineList.Length - (grid.Rows.Count - 1));
             }
 
             for (int iLine = 0; iLine < lineList.Length; iLine++)
@@ -1211,11 +1212,11 @@ namespace ErrorDesigner
             int colStart = grid.SelectedCells[0].ColumnIndex;//get the column index of the selected cells
                                                              //add rows into dataGridView1
 
-            if (grid.Rows.Count < (rowStart + lineList.Length))
+            if (grid.Rows.Count - 1 < (rowStart + lineList.Length))
             {
-                // The row count is grown the same way as in PasteClipboard. E.g. 1 row, start 0
-                // and 5 lines gives 4 added rows.
-                grid.Rows.Add(rowStart + lineList.Length - grid.Rows.Count);
+                // The row count is grown the same way as in PasteClipboard. E.g. only the new row,
+                // start 0 and 5 lines gives 5 added rows.
+                grid.Rows.Add(rowStart + lineList.Length - (grid.Rows.Count - 1));
             }
 
             for (int iLine = 0; iLine < lineList.Length; iLine++)

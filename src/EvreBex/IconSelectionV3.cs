@@ -72,7 +72,7 @@ namespace EvreBex
                         lvi.Group = listView1.Groups[0];
                         lvi.ImageIndex = this.defaultIcons.Images.Count - 1;
                         listView1.Items.Add(lvi);
-
+                        lvi.SubItems.Add(this.pictureFinder.FileName);
 
                         List<string> oldText = new List<string>();
 
@@ -99,9 +99,7 @@ namespace EvreBex
                                 await sw.WriteAsync(str + Environment.NewLine);
                             }
 
-                            // The new path is written with no line break after it, unlike the
-                            // other writers, which end each path with a newline.
-                            await sw.WriteAsync(this.pictureFinder.FileName);
+                            await sw.WriteLineAsync(this.pictureFinder.FileName);
                             sw.Close();
                         }
                     }
@@ -305,8 +303,8 @@ namespace EvreBex
         }
 
         /// <summary>
-        /// Adds an icon library as its own group, named after the file name without the path, and
-        /// appends the full path to the list file.
+        /// Adds an icon library as its own group, named after its full path as on a reload, and
+        /// appends that path to the list file.
         /// </summary>
         private async void buttonNeg2_Click(object sender, EventArgs e)
         {
@@ -320,7 +318,7 @@ namespace EvreBex
             {
                 // The input field is set before loading, because FillIconListView picks the target
                 // group by this header.
-                this.input = this.pictureFinder.SafeFileName;
+                this.input = this.pictureFinder.FileName;
                 ListViewGroup lvg = new ListViewGroup(this.input);
                 this.listView1.Groups.Add(lvg);
                 this.LoadIconFromLibrary(pictureFinder.FileName);
@@ -356,9 +354,6 @@ namespace EvreBex
                     break;
                 }
 
-                // The ImageList entry is removed by index, so every later image moves down by one.
-                defaultIcons.Images.RemoveAt(item.ImageIndex);
-
                 // Subitem 0 holds the empty item text and subitem 1 holds the file path. The list
                 // file is rewritten once for each subitem, dropping the lines equal to its text.
                 foreach (ListViewItem.ListViewSubItem lvsi in item.SubItems)
@@ -388,8 +383,6 @@ namespace EvreBex
                         {
                             await sw.WriteLineAsync(str);
                         }
-
-                        await sw.WriteLineAsync(pictureFinder.FileName);
                         sw.Close();
                     }
 
@@ -426,8 +419,7 @@ namespace EvreBex
                             {
                                 string temp = await sr.ReadLineAsync();
 
-                                // Lines are compared with the group header. A header set to the
-                                // bare file name does not match a stored full path.
+                                // Lines are compared with the group header, the library's full path.
                                 if (temp != item.Group.Header)
                                 {
                                     oldText.Add(temp);
@@ -482,8 +474,8 @@ namespace EvreBex
 
         /// <summary>
         /// Rebuilds the saved entries from the list file on the worker thread. Lines containing
-        /// ".dll" become library groups, and every other non-empty line is loaded as a picture into
-        /// "Your Icons". Any exception ends the load silently, including a missing file.
+        /// ".dll" or ".exe" become library groups, and every other non-empty line is loaded as a
+        /// picture into "Your Icons". Any exception ends the load silently, including a missing file.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -495,8 +487,7 @@ namespace EvreBex
                     {
 
                         string temp = sr.ReadLine();
-                        // Only ".dll" is tested, so a saved .exe path is loaded as a picture file.
-                        if (temp.Contains(".dll"))
+                        if (temp.Contains(".dll") || temp.Contains(".exe"))
                         {
                             this.Invoke(
                                 (MethodInvoker)(() =>

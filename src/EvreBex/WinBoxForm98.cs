@@ -524,6 +524,22 @@ namespace EvreBex
         }
 
         /// <summary>
+        /// Gives a part of the dialog and every panel inside it one background colour. The system
+        /// styles that derive from this form use it, since each panel here sets its own colour.
+        /// </summary>
+        protected static void SetBackColor(Control part, Color color)
+        {
+            part.BackColor = color;
+            foreach (Control child in part.Controls)
+            {
+                if (child is Panel)
+                {
+                    SetBackColor(child, color);
+                }
+            }
+        }
+
+        /// <summary>
         /// Builds a fresh form from this one's title, gradient colours, message, button texts and
         /// icon, shows it, then closes this one. The new form runs its own Load on Show, so the
         /// packing is redone from the copied texts.

@@ -22,9 +22,9 @@ namespace EvreBex
 
         #region Windows Form Designer generated code
 
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
         public System.Windows.Forms.Label TextMessageBox;
         private System.Windows.Forms.Panel panel1;
@@ -33,8 +33,9 @@ namespace EvreBex
         public System.Windows.Forms.PictureBox ImageIcon;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
         public LabelGradient.LabelGradient textTitleBar;
         public System.Windows.Forms.Button button2;
         public System.Windows.Forms.Button button3;
@@ -65,6 +66,7 @@ namespace EvreBex
             textTitleBar = new LabelGradient.LabelGradient();
             contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(components);
             toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             tableLayoutPanel1.SuspendLayout();
@@ -305,7 +307,7 @@ namespace EvreBex
             // 
             // contextMenuStrip1
             // 
-            contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripMenuItem1, closeToolStripMenuItem });
+            contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripMenuItem1, toolStripMenuItem2, closeToolStripMenuItem });
             contextMenuStrip1.Name = "contextMenuStrip1";
             contextMenuStrip1.Size = new System.Drawing.Size(146, 48);
             // 
@@ -316,6 +318,13 @@ namespace EvreBex
             toolStripMenuItem1.Size = new System.Drawing.Size(145, 22);
             toolStripMenuItem1.Text = "&Save";
             toolStripMenuItem1.Click += new System.EventHandler(toolStripMenuItem1_Click);
+            // 
+            // toolStripMenuItem2
+            // 
+            toolStripMenuItem2.Name = "toolStripMenuItem2";
+            toolStripMenuItem2.Size = new System.Drawing.Size(145, 22);
+            toolStripMenuItem2.Text = "&Refresh";
+            toolStripMenuItem2.Click += new System.EventHandler(toolStripMenuItem2_Click);
             // 
             // closeToolStripMenuItem
             // 
