@@ -85,6 +85,15 @@ namespace DevComponents.DotNetBar
             set => Alignment = value == eItemAlignment.Far ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
         }
 
+        /// <summary>
+        /// A disabled item shows grey text, whatever colour the ribbon gives it.
+        /// </summary>
+        public override Color ForeColor
+        {
+            get => Enabled ? base.ForeColor : SystemColors.GrayText;
+            set => base.ForeColor = value;
+        }
+
         public void Refresh()
         {
             Invalidate();

@@ -95,8 +95,8 @@ namespace ErrorDesigner
             // 
             // ReactionForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(400, 175);
             this.Controls.Add(this.MessageBox);
             this.Controls.Add(this.TitleBar);

@@ -76,10 +76,9 @@ namespace ErrorDesigner
             // 
             // progressDialog1
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(320, 67);
-            this.ControlBox = false;
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.captionLabel);
             this.Font = new System.Drawing.Font("Segoe UI", 8.25F);

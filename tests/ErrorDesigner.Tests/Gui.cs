@@ -26,17 +26,25 @@ namespace ErrorDesigner.Tests
         }
 
         /// <summary>
-        /// Runs the action and hands each form that it opens to answer, once.
+        /// Runs the action and hands each form that it opens to answer until answer takes it (returns
+        /// true). After a minute every form it opened is closed, so that a window nobody answers
+        /// fails the test instead of hanging it.
         /// </summary>
-        public static void Run(Action action, Action<Form> answer)
+        public static void Run(Action action, Func<Form, bool> answer)
         {
-            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> known = new HashSet<Form>(before);
+            DateTime deadline = DateTime.Now.AddMinutes(1);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Visible && known.Add(form))
-                        answer(form);
+                {
+                    if (DateTime.Now > deadline && !before.Contains(form))
+                        form.Close();
+                    else if (form.Visible && !known.Contains(form) && answer(form))
+                        known.Add(form);
+                }
             };
             timer.Start();
             try
@@ -62,6 +70,11 @@ namespace ErrorDesigner.Tests
         /// </summary>
         public static void ClickItem(Control window, params string[] path)
         {
+            Item(window, path).PerformClick();
+        }
+
+        public static ToolStripItem Item(Control window, params string[] path)
+        {
             ToolStripItemCollection items = Find<MenuStrip>(window).First().Items;
             ToolStripItem item = null;
             foreach (string text in path)
@@ -69,7 +82,7 @@ namespace ErrorDesigner.Tests
                 item = items.Cast<ToolStripItem>().First(i => i.Text == text);
                 items = (item as ToolStripMenuItem)?.DropDownItems;
             }
-            item.PerformClick();
+            return item;
         }
 
         public static IEnumerable<T> Find<T>(Control parent) where T : Control

@@ -26,10 +26,10 @@ namespace ErrorDesigner.Tests
             form.Show();
             Gui.Pump();
             string asked = null;
-            Gui.Run(() => Gui.ClickItem(form, "Delete", "Everything"), box => { asked = Gui.MessageText(box); Gui.Click(box, "No"); });
+            Gui.Run(() => Gui.ClickItem(form, "Delete", "Everything"), box => { asked = Gui.MessageText(box); Gui.Click(box, "No"); return true; });
             Assert.Contains("delete EVERYTHING", asked);
             Assert.Equal(3, form.dataGridViewX1.Rows.Count);
-            Gui.Run(() => Gui.ClickItem(form, "Delete", "Everything"), box => Gui.Click(box, "Yes"));
+            Gui.Run(() => Gui.ClickItem(form, "Delete", "Everything"), box => { Gui.Click(box, "Yes"); return true; });
             Assert.Equal(1, form.dataGridViewX1.Rows.Count);
             form.Close();
         }
