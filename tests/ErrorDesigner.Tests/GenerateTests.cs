@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,22 +9,18 @@ namespace ErrorDesigner.Tests
 {
     public class GenerateTests
     {
-        private static string NewFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "generate-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
+        private const string Rows = "j.doe\tWindows 98\tDisk\tNot ready\tRetry\tCancel\t\t\n" +
+            "ann\tWindows XP\tOops\tFailed\tOK\t\t\t\nbob\tWindows Nope\tBad\tUnknown\tOK\t\t\t\n";
 
         /// <summary>
         /// Answers each window of Finish and Generate: the folder chooser with OK, the reaction
         /// form by recording briefly, the icon picker, once its icons are loaded, with Use No Image.
         /// </summary>
-        private static bool Answer(Form form, ref int reactions)
+        private static bool Answer(Form form, List<string> reactions)
         {
-            if (form is ReactionForm)
+            if (form is ReactionForm reaction)
             {
-                reactions++;
+                reactions.Add(reaction.TitleBar.Text + ": " + reaction.MessageBox.Text);
                 Gui.Click(form, "Record Reaction");
                 Gui.Pump(250);
                 Gui.Click(form, "Stop and Save");
@@ -44,17 +41,18 @@ namespace ErrorDesigner.Tests
         [Fact]
         public void FinishAndGenerateRecordsAndSavesEachRow()
         {
-            string folder = NewFolder();
+            string folder = Path.Combine(Path.GetTempPath(), "generate-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
             DataImport form = new DataImport();
-            form.myData = "j.doe\tWindows 98\tDisk\tNot ready\tRetry\tCancel\t\t\nann\tWindows XP\tOops\tFailed\tOK\t\t\t\nbob\tWindows Nope\tBad\tUnknown\tOK\t\t\t\n";
+            form.myData = Rows;
             form.Show();
             Gui.Pump();
             form.folderBrowser.SelectedPath = folder;
-            int reactions = 0;
-            Gui.Run(() => Gui.ClickItem(form, "Finish and Generate"), f => Answer(f, ref reactions));
+            List<string> reactions = new List<string>();
+            Gui.Run(() => Gui.ClickItem(form, "Finish and Generate"), f => Answer(f, reactions));
 
-            Assert.Equal(3, reactions);
-            Assert.True(form.IsDisposed || !form.Visible);
+            Assert.Equal(new[] { "Disk: Not ready", "Oops: Failed", "Bad: Unknown" }, reactions);
+            Assert.False(form.Visible);
             string[] files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
             Assert.Equal(new[] { "a0.wav", "a1.wav", "a2.wav", "e0 by jdoe.png", "e1 by ann.png" }, files);
             byte[] wav = File.ReadAllBytes(Path.Combine(folder, "a0.wav"));
@@ -62,6 +60,32 @@ namespace ErrorDesigner.Tests
             Assert.True(wav.Length > 44 + 11025 / 5);
             using (System.Drawing.Image png = System.Drawing.Image.FromFile(Path.Combine(folder, "e1 by ann.png")))
                 Assert.True(png.Width > 100 && png.Height > 50);
+        }
+
+        [Fact]
+        public void NoFolderChosenGeneratesNothing()
+        {
+            DataImport form = new DataImport();
+            form.myData = Rows;
+            form.Show();
+            Gui.Pump();
+            string shown = null;
+            Gui.Run(() => Gui.ClickItem(form, "Finish and Generate"), f =>
+            {
+                if (f.Text == "Browse For Folder")
+                {
+                    Gui.Click(f, "Cancel");
+                }
+                else
+                {
+                    shown = Gui.MessageText(f);
+                    Gui.Click(f, "OK");
+                }
+                return true;
+            });
+            Assert.Equal("You cannot have an empty path selected!", shown);
+            Assert.True(form.Visible);
+            form.Close();
         }
     }
 }
