@@ -20,13 +20,17 @@ namespace EvreBex
         }
 
         /// <summary>
-        /// Saves the window's on-screen pixels to the file in the given format. The file is
-        /// written through a stream, so a path joined with backslashes is mapped like any other
-        /// managed file access.
+        /// Saves the window's on-screen pixels to the file in the given format. The window is raised
+        /// and repainted first, since another window, such as the save dialog that asked for the
+        /// file name, may cover it. The file is written through a stream, so a path joined with
+        /// backslashes is mapped like any other managed file access.
         /// </summary>
         public void CaptureWindowToFile(IntPtr handle, string filename, ImageFormat format)
         {
             Control window = Control.FromHandle(handle);
+            window.BringToFront();
+            window.Refresh();
+            Application.DoEvents();
             using (Image img = CaptureRectangle(window.RectangleToScreen(window.ClientRectangle)))
             using (FileStream fs = new FileStream(filename, FileMode.Create))
             {

@@ -13,9 +13,9 @@ namespace EvreBex
         {
             tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
             tableLayoutPanel1.Padding = new Padding(1);
-            SetBackColor(this, Color.FromArgb(170, 170, 170));
-            SetBackColor(tableLayoutPanel1.Controls[0], Color.White);
-            SetBackColor(tableLayoutPanel6, Color.FromArgb(240, 240, 240));
+            SetBackColor(this, Color.FromArgb(240, 240, 240));
+            SetBackColor(tableLayoutPanel3, Color.White);
+            tableLayoutPanel1.BackColor = Color.FromArgb(170, 170, 170);
             textTitleBar.GradientColorOne = Color.White;
             textTitleBar.GradientColorTwo = Color.White;
             textTitleBar.ForeColor = Color.Black;

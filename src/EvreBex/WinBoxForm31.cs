@@ -4,14 +4,17 @@ using System.Windows.Forms;
 namespace EvreBex
 {
     /// <summary>
-    /// Windows 3.1 look: a white dialog under a flat navy title bar with the title centred, and
-    /// bold system text.
+    /// Windows 3.1 look: a white dialog in a black frame under a flat navy title bar with the title
+    /// centred, and bold system text on grey buttons.
     /// </summary>
     public class WinBoxForm31 : WinBoxForm98
     {
         public WinBoxForm31()
         {
+            tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
+            tableLayoutPanel1.Padding = new Padding(2);
             SetBackColor(this, Color.White);
+            tableLayoutPanel1.BackColor = Color.Black;
             textTitleBar.GradientColorOne = Color.Navy;
             textTitleBar.GradientColorTwo = Color.Navy;
             textTitleBar.TextAlign = ContentAlignment.MiddleCenter;

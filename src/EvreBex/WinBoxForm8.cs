@@ -12,9 +12,10 @@ namespace EvreBex
         public WinBoxForm8()
         {
             tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
-            SetBackColor(this, Color.FromArgb(107, 173, 246));
+            tableLayoutPanel1.Padding = new Padding(3);
+            SetBackColor(this, Color.FromArgb(240, 240, 240));
             SetBackColor(tableLayoutPanel3, Color.White);
-            SetBackColor(tableLayoutPanel6, Color.FromArgb(240, 240, 240));
+            tableLayoutPanel1.BackColor = Color.FromArgb(107, 173, 246);
             textTitleBar.GradientColorOne = Color.FromArgb(107, 173, 246);
             textTitleBar.GradientColorTwo = Color.FromArgb(107, 173, 246);
             textTitleBar.ForeColor = Color.Black;

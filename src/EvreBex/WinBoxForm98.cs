@@ -222,6 +222,24 @@ namespace EvreBex
             }
         }
 
+        /// <summary>
+        /// Runs the title-bar menu's shortcuts (Ctrl+S, Alt+F4) wherever the focus is in the dialog.
+        /// Mono registers a menu item's shortcut only when the item already sits on a shown menu, so
+        /// the menu's own shortcuts never fire there.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            foreach (ToolStripItem item in contextMenuStrip1.Items)
+            {
+                if ((item is ToolStripMenuItem menuItem) && (menuItem.ShortcutKeys == keyData))
+                {
+                    menuItem.PerformClick();
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
@@ -540,13 +558,13 @@ namespace EvreBex
         }
 
         /// <summary>
-        /// Builds a fresh form from this one's title, gradient colours, message, button texts and
-        /// icon, shows it, then closes this one. The new form runs its own Load on Show, so the
-        /// packing is redone from the copied texts.
+        /// Builds a fresh form of this one's system style from its title, gradient colours,
+        /// message, button texts and icon, shows it, then closes this one. The new form runs its
+        /// own Load on Show, so the packing is redone from the copied texts.
         /// </summary>
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            WinBoxForm98 a = new WinBoxForm98();
+            WinBoxForm98 a = (WinBoxForm98)Activator.CreateInstance(GetType());
             a.textTitleBar.Text = textTitleBar.Text;
             a.textTitleBar.GradientColorOne = textTitleBar.GradientColorOne;
             a.textTitleBar.GradientColorTwo = textTitleBar.GradientColorTwo;

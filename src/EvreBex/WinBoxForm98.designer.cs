@@ -237,6 +237,7 @@ namespace EvreBex
             button1.Paint += new System.Windows.Forms.PaintEventHandler(button1_Paint);
             button1.Enter += new System.EventHandler(button1_Enter);
             button1.KeyDown += new System.Windows.Forms.KeyEventHandler(button1_KeyDown);
+            button1.KeyUp += new System.Windows.Forms.KeyEventHandler(button1_KeyUp);
             button1.Leave += new System.EventHandler(button1_Leave);
             button1.MouseDown += new System.Windows.Forms.MouseEventHandler(button1_MouseDown);
             button1.MouseHover += new System.EventHandler(button1_MouseHover);
@@ -259,6 +260,7 @@ namespace EvreBex
             button2.Paint += new System.Windows.Forms.PaintEventHandler(button1_Paint);
             button2.Enter += new System.EventHandler(button1_Enter);
             button2.KeyDown += new System.Windows.Forms.KeyEventHandler(button1_KeyDown);
+            button2.KeyUp += new System.Windows.Forms.KeyEventHandler(button1_KeyUp);
             button2.Leave += new System.EventHandler(button1_Leave);
             button2.MouseDown += new System.Windows.Forms.MouseEventHandler(button1_MouseDown);
             button2.MouseHover += new System.EventHandler(button1_MouseHover);
@@ -281,6 +283,7 @@ namespace EvreBex
             button3.Paint += new System.Windows.Forms.PaintEventHandler(button1_Paint);
             button3.Enter += new System.EventHandler(button1_Enter);
             button3.KeyDown += new System.Windows.Forms.KeyEventHandler(button1_KeyDown);
+            button3.KeyUp += new System.Windows.Forms.KeyEventHandler(button1_KeyUp);
             button3.Leave += new System.EventHandler(button1_Leave);
             button3.MouseDown += new System.Windows.Forms.MouseEventHandler(button1_MouseDown);
             button3.MouseHover += new System.EventHandler(button1_MouseHover);

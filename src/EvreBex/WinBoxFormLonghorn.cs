@@ -5,17 +5,18 @@ using System.Windows.Forms;
 namespace EvreBex
 {
     /// <summary>
-    /// Windows Longhorn look: a dark title bar shading down to slate, over a light grey dialog with
-    /// Segoe UI text.
+    /// Windows Longhorn look: a dark frame and a dark title bar shading down to slate, around a
+    /// white message area over a light grey button row, with Segoe UI text.
     /// </summary>
     public class WinBoxFormLonghorn : WinBoxForm98
     {
         public WinBoxFormLonghorn()
         {
             tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
-            SetBackColor(this, Color.FromArgb(40, 44, 52));
+            tableLayoutPanel1.Padding = new Padding(3, 0, 3, 3);
+            SetBackColor(this, Color.FromArgb(236, 236, 236));
             SetBackColor(tableLayoutPanel3, Color.White);
-            SetBackColor(tableLayoutPanel6, Color.FromArgb(236, 236, 236));
+            tableLayoutPanel1.BackColor = Color.FromArgb(40, 44, 52);
             textTitleBar.GradientColorOne = Color.FromArgb(20, 20, 24);
             textTitleBar.GradientColorTwo = Color.FromArgb(84, 96, 118);
             textTitleBar.GradientMode = LinearGradientMode.Vertical;

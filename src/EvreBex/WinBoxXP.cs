@@ -5,17 +5,17 @@ using System.Windows.Forms;
 namespace EvreBex
 {
     /// <summary>
-    /// Windows XP look: a beige dialog under a blue title bar that shades from top to bottom, with
-    /// a Trebuchet title and Tahoma text.
+    /// Windows XP look: a beige dialog in a blue frame under a blue title bar that shades from top
+    /// to bottom, with a Trebuchet title and Tahoma text.
     /// </summary>
     public class WinBoxXP : WinBoxForm98
     {
         public WinBoxXP()
         {
             tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
-            SetBackColor(this, Color.FromArgb(0, 84, 227));
-            SetBackColor(tableLayoutPanel3, Color.FromArgb(236, 233, 216));
-            SetBackColor(tableLayoutPanel6, Color.FromArgb(236, 233, 216));
+            tableLayoutPanel1.Padding = new Padding(3, 0, 3, 3);
+            SetBackColor(this, Color.FromArgb(236, 233, 216));
+            tableLayoutPanel1.BackColor = Color.FromArgb(0, 84, 227);
             textTitleBar.GradientColorOne = Color.FromArgb(61, 149, 255);
             textTitleBar.GradientColorTwo = Color.FromArgb(0, 84, 227);
             textTitleBar.GradientMode = LinearGradientMode.Vertical;
