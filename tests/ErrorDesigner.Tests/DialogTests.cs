@@ -44,6 +44,7 @@ namespace ErrorDesigner.Tests
                     messages.Add(Gui.MessageText(f));
                     Gui.Click(f, "OK");
                 }
+                return true;
             });
             Gui.Pump();
             return Application.OpenForms.OfType<WinBoxForm98>().Where(d => !before.Contains(d)).ToDictionary(d => d.textTitleBar.Text);
@@ -158,6 +159,7 @@ namespace ErrorDesigner.Tests
             {
                 Gui.Find<ComboBox>(box).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(folder, name);
                 Gui.Click(box, "Save");
+                return true;
             });
             foreach (string name in new[] { "menu.png", "key.png" })
             {
