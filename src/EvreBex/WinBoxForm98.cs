@@ -223,6 +223,15 @@ namespace EvreBex
         }
 
         /// <summary>
+        /// Holds the form to its MinimumSize, as Windows does, so that the sizing in Load cannot make
+        /// it shorter than its icon. Mono leaves that to a window manager.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+        }
+
+        /// <summary>
         /// Runs the title-bar menu's shortcuts (Ctrl+S, Alt+F4) wherever the focus is in the dialog.
         /// Mono registers a menu item's shortcut only when the item already sits on a shown menu, so
         /// the menu's own shortcuts never fire there.

@@ -258,6 +258,7 @@ namespace ErrorDesigner.Tests
                 buttons[disabled - 1].Enabled = false;
             Show(dialog, b1, b2, b3, new Point(0, 0));
             Assert.Equal(shown, string.Join("|", buttons.Select(b => b.IsDisposed ? "x" : !b.Visible ? "-" : b.Text + (b.Enabled ? "" : "*"))));
+            Assert.True(dialog.Height >= dialog.MinimumSize.Height);
             dialog.Close();
         }
     }
