@@ -199,6 +199,19 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         /// <summary>
+        /// Raises CellEndEdit for an edit that Escape cancels, as Windows' grid does; Mono's grid
+        /// cancels it without the event.
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            bool editing = IsCurrentCellInEditMode;
+            bool processed = base.ProcessDataGridViewKey(e);
+            if (editing && !IsCurrentCellInEditMode && e.KeyCode == Keys.Escape)
+                OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+            return processed;
+        }
+
+        /// <summary>
         /// Makes the first cell current when the grid is shown, so that a paste or an import has a
         /// selected cell to start from.
         /// </summary>

@@ -541,7 +541,10 @@ namespace ErrorDesigner
                         // Every row that owns a selected cell is now selected, so this second call
                         // finds SelectedRows non-empty and takes the preview branch. With no cells
                         // selected at all, nothing is selected, no recursion happens and no
-                        // message is shown.
+                        // message is shown. Mono's grid leaves its new row out of SelectedRows, so
+                        // cells of that row alone would recurse without end: they are reported below.
+                        if (dataGridViewX1.SelectedRows.Count == 0)
+                            throw new InvalidOperationException("Only the new row is selected.");
                         previewBtn_Click(this, e);
                     }
                 }
