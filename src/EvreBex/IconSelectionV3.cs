@@ -54,7 +54,8 @@ namespace EvreBex
             else
             {
                 // Loaded first only to test the size; the branches below replace this image.
-                this.pb1.Image = Image.FromFile(this.pictureFinder.FileName);
+                // Mono's Image.FromFile reads the last image of an .ico, so its first is split off.
+                this.pb1.Image = this.pictureFinder.FilterIndex == 4 ? IconHelper.SplitGroupIcon(new Icon(this.pictureFinder.FileName))[0].ToBitmap() : Image.FromFile(this.pictureFinder.FileName);
                 if ((this.pb1.Image).Size.Height > 48 || (this.pb1.Image).Size.Width > 48)
                 {
                     // FilterIndex is 1-based, so 4 is the .ico filter.
