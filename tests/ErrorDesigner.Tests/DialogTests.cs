@@ -138,6 +138,17 @@ namespace ErrorDesigner.Tests
             CloseAll(form, dialogs.Values);
         }
 
+        [Fact]
+        public void PreviewOfTheNewRowAloneAsksForARow()
+        {
+            DataImport form = Import("u\tWindows 98\tA\tM\tOK\t\t\t\n");
+            form.dataGridViewX1[0, 1].Selected = true;
+            List<string> messages = new List<string>();
+            Assert.Empty(Preview(form, messages));
+            Assert.Equal(new[] { "You need to have a row selected in order to use this function." }, messages);
+            form.Close();
+        }
+
         /// <summary>
         /// Save from the title's menu and Ctrl+S from a button both write a PNG of the dialog, even
         /// where the save dialog covers it.

@@ -60,6 +60,7 @@ namespace ErrorDesigner.Tests
             Assert.True(wav.Length > 44 + 11025 / 5);
             using (System.Drawing.Image png = System.Drawing.Image.FromFile(Path.Combine(folder, "e1 by ann.png")))
                 Assert.True(png.Width > 100 && png.Height > 50);
+            Directory.Delete(folder, true);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -71,6 +72,10 @@ namespace ErrorDesigner.Tests
             form.dataGridViewX1.BeginEdit(true);
             Assert.All(buttons, b => Assert.False(Gui.Item(form, b).Enabled));
             form.dataGridViewX1.EndEdit();
+            Assert.All(buttons, b => Assert.True(Gui.Item(form, b).Enabled));
+            // Escape cancels the edit, which ends it too.
+            form.dataGridViewX1.BeginEdit(true);
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.dataGridViewX1, new object[] { Keys.Escape });
             Assert.All(buttons, b => Assert.True(Gui.Item(form, b).Enabled));
             form.Close();
         }
