@@ -55,7 +55,9 @@ namespace EvreBex
             {
                 // Loaded first only to test the size; the branches below replace this image.
                 // Mono's Image.FromFile reads the last image of an .ico, so its first is split off.
-                this.pb1.Image = this.pictureFinder.FilterIndex == 4 ? IconHelper.SplitGroupIcon(new Icon(this.pictureFinder.FileName))[0].ToBitmap() : Image.FromFile(this.pictureFinder.FileName);
+                this.pb1.Image = this.pictureFinder.FilterIndex == 4
+                    ? IconHelper.SplitGroupIcon(new Icon(this.pictureFinder.FileName))[0].ToBitmap()
+                    : Image.FromFile(this.pictureFinder.FileName);
                 if ((this.pb1.Image).Size.Height > 48 || (this.pb1.Image).Size.Width > 48)
                 {
                     // FilterIndex is 1-based, so 4 is the .ico filter.
