@@ -563,10 +563,12 @@ namespace ErrorDesigner
 
         private void buttonItem4_Click(object sender, EventArgs e)
         {
-            // Removes each selected row by its current index.
+            // Removes each selected row by its current index. The grid's blank new row cannot be
+            // removed, so it is left when it is selected too.
             foreach (DataGridViewRow dgvr in dataGridViewX1.SelectedRows)
             {
-                dataGridViewX1.Rows.RemoveAt(dgvr.Index);
+                if (!dgvr.IsNewRow)
+                    dataGridViewX1.Rows.RemoveAt(dgvr.Index);
             }
         }
 
@@ -604,11 +606,11 @@ namespace ErrorDesigner
                         rf.FileName = folderBrowser.SelectedPath + "\\a" + i.ToString() + ".wav";
                         if (dataGridViewX1.Rows[i].Cells[k].ColumnIndex == 2)
                         {
-                            rf.TitleBar.Text = dataGridViewX1.Rows[i].Cells[k].Value.ToString();
+                            rf.TitleBar.Text = Convert.ToString(dataGridViewX1.Rows[i].Cells[k].Value);
                         }
                         else if (dataGridViewX1.Rows[i].Cells[k].ColumnIndex == 3)
                         {
-                            rf.MessageBox.Text = dataGridViewX1.Rows[i].Cells[k].Value.ToString();
+                            rf.MessageBox.Text = Convert.ToString(dataGridViewX1.Rows[i].Cells[k].Value);
                             k = j;
                         }
                     }
@@ -616,6 +618,7 @@ namespace ErrorDesigner
                     // The reaction form runs modally and must be closed before this row's dialog
                     // is built and saved, so every row waits on the user once here.
                     rf.ShowDialog();
+                    rf.Dispose();
                     // This is the current row
                     DataGridViewRow dgvr = dataGridViewX1.Rows[i];
                     // Let's clean out our strings before pulling them
@@ -703,6 +706,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         // Image name is "e" + row index + " by " + submitter + ".png", e.g. "e3 by
                         // user1.png" in the chosen folder. The submitter comes from column 0,
@@ -753,6 +757,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -797,6 +802,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -841,6 +847,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -885,6 +892,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -930,6 +938,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -974,6 +983,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -1018,6 +1028,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -1062,6 +1073,7 @@ namespace ErrorDesigner
                         EvreBex.IconSelectionV3 isv3 = new EvreBex.IconSelectionV3();
                         isv3.ShowDialog();
                         win31.ImageIcon.Image = isv3.pb1.Image;
+                        isv3.Dispose();
                         win31.Show();
                         win31.qSave("e" + i.ToString() + " by " + submitter + ".png", folderBrowser.SelectedPath);
                     }
@@ -1069,6 +1081,7 @@ namespace ErrorDesigner
                     // the next row only starts once it is closed.
                     progressDialog1 dialog1 = new progressDialog1();
                     dialog1.ShowDialog();
+                    dialog1.Dispose();
                     
                 }
                 // The window closes once every row has gone through, so the grid contents are not
@@ -1172,9 +1185,8 @@ namespace ErrorDesigner
                         // A field wrapped in double quotes, as spreadsheets write multi-line
                         // cells, loses both quotes, and each "\n" inside becomes
                         // Environment.NewLine. E.g. "\"a\nb\"" is stored as a, CRLF, b. A lone
-                        // quote character also passes this test, and removing two characters from
-                        // it throws.
-                        if (items[iItem].StartsWith("\"") && items[iItem].EndsWith("\""))
+                        // quote character is stored as it is.
+                        if (items[iItem].Length > 1 && items[iItem].StartsWith("\"") && items[iItem].EndsWith("\""))
                         {
                             string s = items[iItem];
                             s = s.Replace("\n", System.Environment.NewLine);
@@ -1241,7 +1253,7 @@ namespace ErrorDesigner
                         }
 
                         // Quoted fields are unwrapped here as in PasteClipboard.
-                        if (items[iItem].StartsWith("\"") && items[iItem].EndsWith("\""))
+                        if (items[iItem].Length > 1 && items[iItem].StartsWith("\"") && items[iItem].EndsWith("\""))
                         {
                             string s = items[iItem];
                             s = s.Replace("\n", System.Environment.NewLine);

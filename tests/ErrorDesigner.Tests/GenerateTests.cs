@@ -10,7 +10,7 @@ namespace ErrorDesigner.Tests
     public class GenerateTests
     {
         private const string Rows = "j.doe\tWindows 98\tDisk\tNot ready\tRetry\tCancel\t\t\n" +
-            "ann\tWindows XP\tOops\tFailed\tOK\t\t\t\nbob\tWindows Nope\tBad\tUnknown\tOK\t\t\t\n";
+            "ann\tWindows XP\tOops\tFailed\tOK\t\t\t\nbob\tWindows Nope\tBad\tUnknown\tOK\t\t\t\ncat\tWindows 98\tNo message\n";
 
         /// <summary>
         /// Answers each window of Finish and Generate: the folder chooser with OK, the reaction
@@ -51,10 +51,10 @@ namespace ErrorDesigner.Tests
             List<string> reactions = new List<string>();
             Gui.Run(() => Gui.ClickItem(form, "Finish and Generate"), f => Answer(f, reactions));
 
-            Assert.Equal(new[] { "Disk: Not ready", "Oops: Failed", "Bad: Unknown" }, reactions);
+            Assert.Equal(new[] { "Disk: Not ready", "Oops: Failed", "Bad: Unknown", "No message: " }, reactions);
             Assert.False(form.Visible);
             string[] files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
-            Assert.Equal(new[] { "a0.wav", "a1.wav", "a2.wav", "e0 by jdoe.png", "e1 by ann.png" }, files);
+            Assert.Equal(new[] { "a0.wav", "a1.wav", "a2.wav", "a3.wav", "e0 by jdoe.png", "e1 by ann.png", "e3 by cat.png" }, files);
             byte[] wav = File.ReadAllBytes(Path.Combine(folder, "a0.wav"));
             Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(wav, 0, 4));
             Assert.True(wav.Length > 44 + 11025 / 5);
