@@ -193,9 +193,9 @@ namespace EvreBex
             this.pb1.Image = this.defaultIcons.Images[lv.ImageIndex];
             // Uses FocusedItem, which can differ from SelectedItems[0] used just above.
             if (listView1.FocusedItem.ImageIndex > 71)
-                this.pb1ImageLocation = "Image location:  Application running directory";
-            else
                 this.pb1ImageLocation = "Image location:  User defined directory";
+            else
+                this.pb1ImageLocation = "Image location:  Application running directory";
             this.Close();
             return;
         }
@@ -204,9 +204,9 @@ namespace EvreBex
         {
             if (listView1.SelectedItems.Count > 1)
             {
-                for (int t = 1; t > 72; t++)
+                for (int t = this.listView1.SelectedIndices.Count - 1; t > 0; t--)
                 {
-                    this.listView1.SelectedIndices.Remove(t);
+                    this.listView1.SelectedIndices.Remove(this.listView1.SelectedIndices[t]);
                 }
             }
         }
@@ -404,7 +404,7 @@ namespace EvreBex
             DialogResult dr = DialogResult.None;
             ListViewGroup myGroup = new ListViewGroup();
             foreach (ListViewItem item in this.listView1.SelectedItems)
-                if (item.Group.Name != "Your Icons" || item.Group.Name != "Default Icons")
+                if (item.Group.Header != "Your Icons" && item.Group.Header != "Default Icons")
                 {
                     dr = DevComponents.DotNetBar.MessageBoxEx.Show(
                         "Are you sure that you want to remove this group?",
@@ -478,7 +478,8 @@ namespace EvreBex
         /// <summary>
         /// Rebuilds the saved entries from the list file on the worker thread. Lines containing
         /// ".dll" or ".exe" become library groups, and every other non-empty line is loaded as a
-        /// picture into "Your Icons". Any exception ends the load silently, including a missing file.
+        /// picture into "Your Icons". A picture that is gone or unreadable is skipped; any other
+        /// exception ends the load silently, including a missing list file.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -510,29 +511,39 @@ namespace EvreBex
                             // line is skipped without ending the loop.
                             if (temp == string.Empty)
                                 continue;
-                            this.Invoke(
-                                (MethodInvoker)(() =>
-                                {
-                                    defaultIcons.Images.Add(Image.FromFile(temp));
-                                    ListViewItem lvi = new ListViewItem();
-                                    lvi.Group = listView1.Groups[0];
-                                    lvi.ImageIndex = defaultIcons.Images.Count - 1;
-                                    lvi.SubItems.Add(temp);
-                                    this.listView1.Items.Add(lvi);
-                                }));
+                            try
+                            {
+                                this.Invoke(
+                                    (MethodInvoker)(() =>
+                                    {
+                                        defaultIcons.Images.Add(Image.FromFile(temp));
+                                        ListViewItem lvi = new ListViewItem();
+                                        lvi.Group = listView1.Groups[0];
+                                        lvi.ImageIndex = defaultIcons.Images.Count - 1;
+                                        lvi.SubItems.Add(temp);
+                                        this.listView1.Items.Add(lvi);
+                                    }));
+                            }
+                            catch (Exception)
+                            {
+                            }
                         }
                     } while (!sr.EndOfStream);
                     sr.Close();
                 }
                 // Items from index 71 on get an image index equal to their position. The loop
-                // stops before the last item.
-                for (int t = 0; t != this.listView1.Items.Count - 1; t++)
-                {
-                    if (t > 70)
+                // stops before the last item. It runs on the UI thread, which owns the list.
+                this.Invoke(
+                    (MethodInvoker)(() =>
                     {
-                        this.listView1.Items[t].ImageIndex = t;
-                    }
-                }
+                        for (int t = 0; t != this.listView1.Items.Count - 1; t++)
+                        {
+                            if (t > 70)
+                            {
+                                this.listView1.Items[t].ImageIndex = t;
+                            }
+                        }
+                    }));
             }
             catch (Exception)
             {

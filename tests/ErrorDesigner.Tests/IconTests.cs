@@ -63,12 +63,14 @@ namespace ErrorDesigner.Tests
             // Not a PE file, a cut-off one, and one with no icons.
             foreach (string file in new[] { Fake, Write("mz.dll", "MZ"), typeof(IconTests).Assembly.Location })
                 Assert.Throws<Win32Exception>(() => IconHelper.ExtractAllIcons(file));
+            Assert.Equal(1813, Assert.Throws<Win32Exception>(() => IconHelper.ExtractAllIcons(typeof(IconTests).Assembly.Location)).NativeErrorCode);
         }
 
         [Fact]
         public void OpeningShowsTheWaitTextWhileTheSavedListLoads()
         {
-            File.WriteAllLines(ListFile, new[] { Dll, Pic });
+            // A picture that is gone is skipped; the entries after it still load.
+            File.WriteAllLines(ListFile, new[] { Prefix + "gone.png", Dll, Pic });
             IconSelectionV3 picker = new IconSelectionV3();
             string waiting = null;
             // The end of the load is reported on the picker's thread before the picker sees it.
@@ -77,6 +79,7 @@ namespace ErrorDesigner.Tests
             Assert.Equal("Please wait while we load your icons...", waiting);
             Assert.Equal(new[] { "Your Icons", "Default Icons", Dll }, Headers(picker));
             Assert.Equal(72, Tiles(picker, "Default Icons").Count());
+            Assert.Equal(new[] { Magenta }, Tiles(picker, "Your Icons").Select(Shown));
         }
 
         [Fact]
@@ -144,6 +147,13 @@ namespace ErrorDesigner.Tests
             File.Copy(Dll, copy, true);
             File.WriteAllLines(ListFile, new[] { Dll, Exe });
             IconSelectionV3 picker = Open();
+            // The built-in groups are not removed, and nothing is asked.
+            string asked = null;
+            Answer(() => Remove(picker, Tiles(picker, "Default Icons").First(), "Icon Groups"), f => { asked = Gui.MessageText(f); Gui.Click(f, "No"); });
+            Assert.Null(asked);
+            Assert.True(picker.Visible);
+            Assert.Equal(72, Tiles(picker, "Default Icons").Count());
+            Tiles(picker, "Default Icons").First().Selected = false;
             Add(picker, copy);
             foreach (string group in new[] { copy, Exe })
             {

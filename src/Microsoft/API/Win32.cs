@@ -43,7 +43,7 @@ namespace Microsoft.API
         ERROR_SUCCESS = 0,
         ERROR_FILE_NOT_FOUND = 0x0002,
         ERROR_BAD_EXE_FORMAT = 0x00C1,
-        ERROR_RESOURCE_TYPE_NOT_FOUND = 0x071D,
+        ERROR_RESOURCE_TYPE_NOT_FOUND = 0x0715,
     }
 
     public enum LoadImageTypes : int
