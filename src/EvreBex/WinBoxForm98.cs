@@ -189,7 +189,7 @@ namespace EvreBex
                         { }
                         else
                         {
-                            this.Width += (buttonWidth - button2.Width) + 10;
+                            this.Width += (buttonWidth - button1.Width) + 10;
                         }
                     }
                 }
@@ -201,12 +201,11 @@ namespace EvreBex
                 }
             }
 
-            // MinimumSize still clamps this. A short message cannot make the form narrower than
-            // 221 px, or shorter than 152 px when buttons show.
+            // A message that fits keeps the width, with any widening for the button texts above;
+            // a wider one widens the form to fit it. MinimumSize still clamps the height: a short
+            // message cannot make the form shorter than 152 px when buttons show.
             if ((82 + TextMessageBox.PreferredWidth) < this.Width)
-            {
-                this.Width = 82 + TextMessageBox.PreferredWidth;
-            }
+            { }
             else
             {
                 this.Width = 82 + TextMessageBox.PreferredWidth;
@@ -273,11 +272,13 @@ namespace EvreBex
             sc.CaptureWindowToFile(this.Handle, saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
 
             pb.Dispose();
+            img.Dispose();
         }
 
         /// <summary>
-        /// All three buttons share this handler. A pressed button (b1, b2 or b3) gets a black inset
-        /// border, 3 px on the left and top and 1 px on the right and bottom.
+        /// All three buttons share this handler. The focused button gets black right and bottom
+        /// edges. A pressed button (b1, b2 or b3) gets a black inset border, 3 px on the left and
+        /// top and 1 px on the right and bottom.
         /// </summary>
         private void button1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
@@ -285,7 +286,7 @@ namespace EvreBex
 
             System.Drawing.Rectangle r = senderObject.ClientRectangle;
 
-            if (!(focusedButton1 && focusedButton2) || !focusedButton3)
+            if (!((focusedButton1 && senderObject.Name == "button1") || (focusedButton2 && senderObject.Name == "button2") || (focusedButton3 && senderObject.Name == "button3")))
             {
                 ControlPaint.DrawBorder(e.Graphics, r,
           Color.White, 1, System.Windows.Forms.ButtonBorderStyle.Outset,
@@ -534,6 +535,7 @@ namespace EvreBex
             sc.CaptureWindowToFile(this.Handle, fileNa, System.Drawing.Imaging.ImageFormat.Png);
 
             pb.Dispose();
+            img.Dispose();
 
             i = 0;
             do
