@@ -253,7 +253,7 @@ namespace EvreBex
             Close();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             saveFileDialog1.ShowDialog();
         }
@@ -277,8 +277,8 @@ namespace EvreBex
 
         /// <summary>
         /// All three buttons share this handler. The focused button gets black right and bottom
-        /// edges. A pressed button (b1, b2 or b3) gets a black inset border, 3 px on the left and
-        /// top and 1 px on the right and bottom.
+        /// edges. A pressed button (pressedButton1, pressedButton2 or pressedButton3) gets a black
+        /// inset border, 3 px on the left and top and 1 px on the right and bottom.
         /// </summary>
         private void button1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
@@ -308,7 +308,7 @@ namespace EvreBex
 
             // The button is matched by Name, so renaming a button in the designer silently drops
             // its pressed border.
-            if (((b1 == true) && (senderObject.Name == "button1")))
+            if (((pressedButton1 == true) && (senderObject.Name == "button1")))
             {
                 ControlPaint.DrawBorder(e.Graphics, r,
             Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
@@ -316,7 +316,7 @@ namespace EvreBex
             Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset,
             Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset);
             }
-            else if ((b2 == true) && (senderObject.Name == "button2"))
+            else if ((pressedButton2 == true) && (senderObject.Name == "button2"))
             {
                 ControlPaint.DrawBorder(e.Graphics, r,
             Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
@@ -324,7 +324,7 @@ namespace EvreBex
             Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset,
             Color.Black, 1, System.Windows.Forms.ButtonBorderStyle.Inset);
             }
-            else if ((b3 == true) && (senderObject.Name == "button3"))
+            else if ((pressedButton3 == true) && (senderObject.Name == "button3"))
             {
                 ControlPaint.DrawBorder(e.Graphics, r,
             Color.Black, 3, System.Windows.Forms.ButtonBorderStyle.Inset,
@@ -335,16 +335,16 @@ namespace EvreBex
         }
 
         /// <summary>
-        /// The focusedButton flags follow Enter and Leave. The b flags are true while the mouse
-        /// button or Space is held on that button.
+        /// The focusedButton flags follow Enter and Leave. The pressedButton flags are true while the
+        /// mouse button or Space is held on that button.
         /// </summary>
         bool focusedButton1 = false;
         bool focusedButton2 = false;
         bool focusedButton3 = false;
 
-        bool b1 = false;
-        bool b2 = false;
-        bool b3 = false;
+        bool pressedButton1 = false;
+        bool pressedButton2 = false;
+        bool pressedButton3 = false;
 
         /// <summary>
         /// Enter, Leave, MouseDown, MouseUp, KeyDown and KeyUp are shared by all three buttons.
@@ -408,19 +408,19 @@ namespace EvreBex
 
             if (senderObject.Name == "button1")
             {
-                b1 = true;
+                pressedButton1 = true;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if (senderObject.Name == "button2")
             {
-                b2 = true;
+                pressedButton2 = true;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if (senderObject.Name == "button3")
             {
-                b3 = true;
+                pressedButton3 = true;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
@@ -432,19 +432,19 @@ namespace EvreBex
 
             if (senderObject.Name == "button1")
             {
-                b1 = false;
+                pressedButton1 = false;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if (senderObject.Name == "button2")
             {
-                b2 = false;
+                pressedButton2 = false;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if (senderObject.Name == "button3")
             {
-                b3 = false;
+                pressedButton3 = false;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
@@ -459,19 +459,19 @@ namespace EvreBex
 
             if ((senderObject.Name == "button1") && (e.KeyCode == Keys.Space))
             {
-                b1 = true;
+                pressedButton1 = true;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if ((senderObject.Name == "button2") && (e.KeyCode == Keys.Space))
             {
-                b2 = true;
+                pressedButton2 = true;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if ((senderObject.Name == "button3") && (e.KeyCode == Keys.Space))
             {
-                b3 = true;
+                pressedButton3 = true;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
@@ -483,19 +483,19 @@ namespace EvreBex
 
             if ((senderObject.Name == "button1") && (e.KeyCode == Keys.Space))
             {
-                b1 = false;
+                pressedButton1 = false;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if ((senderObject.Name == "button2") && (e.KeyCode == Keys.Space))
             {
-                b2 = false;
+                pressedButton2 = false;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
             else if ((senderObject.Name == "button3") && (e.KeyCode == Keys.Space))
             {
-                b3 = false;
+                pressedButton3 = false;
                 senderObject.Refresh();
                 senderObject.Invalidate();
             }
@@ -507,7 +507,7 @@ namespace EvreBex
         /// time on texts that have already moved. The window is then saved as a PNG and the form
         /// closes.
         /// </summary>
-        public void qSave(String fName, String folName)
+        public void qSave(String fileName, String folderName)
         {
             Show();
             int i = 0;
@@ -528,11 +528,11 @@ namespace EvreBex
             System.Windows.Forms.PictureBox pb = new System.Windows.Forms.PictureBox();
             pb.Image = img;
 
-            // The path is joined with a plain backslash. No ".png" is added, so fName must carry
+            // The path is joined with a plain backslash. No ".png" is added, so fileName must carry
             // its own extension.
-            string fileNa = folName + "\\" + fName;
+            string filePath = folderName + "\\" + fileName;
 
-            sc.CaptureWindowToFile(this.Handle, fileNa, System.Drawing.Imaging.ImageFormat.Png);
+            sc.CaptureWindowToFile(this.Handle, filePath, System.Drawing.Imaging.ImageFormat.Png);
 
             pb.Dispose();
             img.Dispose();
@@ -573,18 +573,18 @@ namespace EvreBex
         /// message, button texts and icon, shows it, then closes this one. The new form runs its
         /// own Load on Show, so the packing is redone from the copied texts.
         /// </summary>
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WinBoxForm98 a = (WinBoxForm98)Activator.CreateInstance(GetType());
-            a.textTitleBar.Text = textTitleBar.Text;
-            a.textTitleBar.GradientColorOne = textTitleBar.GradientColorOne;
-            a.textTitleBar.GradientColorTwo = textTitleBar.GradientColorTwo;
-            a.TextMessageBox.Text = TextMessageBox.Text;
-            a.button1.Text = button1.Text;
-            a.button2.Text = button2.Text;
-            a.button3.Text = button3.Text;
-            a.ImageIcon.Image = ImageIcon.Image;
-            a.Show();
+            WinBoxForm98 copy = (WinBoxForm98)Activator.CreateInstance(GetType());
+            copy.textTitleBar.Text = textTitleBar.Text;
+            copy.textTitleBar.GradientColorOne = textTitleBar.GradientColorOne;
+            copy.textTitleBar.GradientColorTwo = textTitleBar.GradientColorTwo;
+            copy.TextMessageBox.Text = TextMessageBox.Text;
+            copy.button1.Text = button1.Text;
+            copy.button2.Text = button2.Text;
+            copy.button3.Text = button3.Text;
+            copy.ImageIcon.Image = ImageIcon.Image;
+            copy.Show();
             Close();
         }
     }

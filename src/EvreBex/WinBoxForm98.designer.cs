@@ -32,8 +32,8 @@ namespace EvreBex
         private System.Windows.Forms.Panel panel2;
         public System.Windows.Forms.PictureBox ImageIcon;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
         public LabelGradient.LabelGradient textTitleBar;
@@ -65,8 +65,8 @@ namespace EvreBex
             button3 = new System.Windows.Forms.Button();
             textTitleBar = new LabelGradient.LabelGradient();
             contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(components);
-            toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             tableLayoutPanel1.SuspendLayout();
@@ -310,24 +310,24 @@ namespace EvreBex
             // 
             // contextMenuStrip1
             // 
-            contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripMenuItem1, toolStripMenuItem2, closeToolStripMenuItem });
+            contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { saveToolStripMenuItem, refreshToolStripMenuItem, closeToolStripMenuItem });
             contextMenuStrip1.Name = "contextMenuStrip1";
             contextMenuStrip1.Size = new System.Drawing.Size(146, 48);
             // 
-            // toolStripMenuItem1
+            // saveToolStripMenuItem
             // 
-            toolStripMenuItem1.Name = "toolStripMenuItem1";
-            toolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
-            toolStripMenuItem1.Size = new System.Drawing.Size(145, 22);
-            toolStripMenuItem1.Text = "&Save";
-            toolStripMenuItem1.Click += new System.EventHandler(toolStripMenuItem1_Click);
+            saveToolStripMenuItem.Name = "saveToolStripMenuItem";
+            saveToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
+            saveToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
+            saveToolStripMenuItem.Text = "&Save";
+            saveToolStripMenuItem.Click += new System.EventHandler(saveToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // refreshToolStripMenuItem
             // 
-            toolStripMenuItem2.Name = "toolStripMenuItem2";
-            toolStripMenuItem2.Size = new System.Drawing.Size(145, 22);
-            toolStripMenuItem2.Text = "&Refresh";
-            toolStripMenuItem2.Click += new System.EventHandler(toolStripMenuItem2_Click);
+            refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            refreshToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
+            refreshToolStripMenuItem.Text = "&Refresh";
+            refreshToolStripMenuItem.Click += new System.EventHandler(refreshToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
