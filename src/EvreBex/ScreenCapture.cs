@@ -7,18 +7,10 @@ using System.Windows.Forms;
 namespace EvreBex
 {
     /// <summary>
-    /// Takes pictures of the screen, or of one window as it shows on the screen.
+    /// Takes a picture of one window as it shows on the screen.
     /// </summary>
     public class ScreenCapture
     {
-        /// <summary>
-        /// Returns an image of the whole primary screen.
-        /// </summary>
-        public Image CaptureScreen()
-        {
-            return CaptureRectangle(Screen.PrimaryScreen.Bounds);
-        }
-
         /// <summary>
         /// Saves the window's on-screen pixels to the file in the given format. The window is raised
         /// and repainted first, since another window, such as the save dialog that asked for the

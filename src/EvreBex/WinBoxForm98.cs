@@ -265,14 +265,7 @@ namespace EvreBex
         {
             ScreenCapture sc = new ScreenCapture();
 
-            System.Drawing.Image img = sc.CaptureScreen();
-            System.Windows.Forms.PictureBox pb = new System.Windows.Forms.PictureBox();
-            pb.Image = img;
-
             sc.CaptureWindowToFile(this.Handle, saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
-
-            pb.Dispose();
-            img.Dispose();
         }
 
         /// <summary>
@@ -518,24 +511,15 @@ namespace EvreBex
             }
             while (i != 10000);
 
-            EventArgs ev = new EventArgs();
-
-            WinBoxForm98_Load(this, ev);
+            WinBoxForm98_Load(this, EventArgs.Empty);
 
             ScreenCapture sc = new ScreenCapture();
-
-            System.Drawing.Image img = sc.CaptureScreen();
-            System.Windows.Forms.PictureBox pb = new System.Windows.Forms.PictureBox();
-            pb.Image = img;
 
             // The path is joined with a plain backslash. No ".png" is added, so fileName must carry
             // its own extension.
             string filePath = folderName + "\\" + fileName;
 
             sc.CaptureWindowToFile(this.Handle, filePath, System.Drawing.Imaging.ImageFormat.Png);
-
-            pb.Dispose();
-            img.Dispose();
 
             i = 0;
             do

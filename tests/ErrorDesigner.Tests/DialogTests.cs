@@ -73,8 +73,12 @@ namespace ErrorDesigner.Tests
 
         static Color ScreenPixel(Control control, int x, int y)
         {
-            using (Bitmap screen = (Bitmap)new ScreenCapture().CaptureScreen())
-                return screen.GetPixel(control.PointToScreen(Point.Empty).X + x, control.PointToScreen(Point.Empty).Y + y);
+            using (Bitmap pixel = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(pixel))
+            {
+                g.CopyFromScreen(control.PointToScreen(new Point(x, y)), Point.Empty, new Size(1, 1));
+                return pixel.GetPixel(0, 0);
+            }
         }
 
         static void Raise(Control control, string handler, EventArgs e)
