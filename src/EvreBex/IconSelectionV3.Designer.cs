@@ -60,11 +60,11 @@ namespace EvreBex
             this.metroShell1 = new DevComponents.DotNetBar.RibbonControl();
             this.btnNoImg = new DevComponents.DotNetBar.ButtonItem();
             this.btnAddItem = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem2 = new DevComponents.DotNetBar.ButtonItem();
+            this.btnAddGroup = new DevComponents.DotNetBar.ButtonItem();
+            this.btnAddIcon = new DevComponents.DotNetBar.ButtonItem();
             this.btnRemoveItem = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem3 = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem4 = new DevComponents.DotNetBar.ButtonItem();
+            this.btnRemoveGroup = new DevComponents.DotNetBar.ButtonItem();
+            this.btnRemoveIcon = new DevComponents.DotNetBar.ButtonItem();
             this.listView1 = new System.Windows.Forms.ListView();
             this.inputDialog1 = new Ookii.Dialogs.InputDialog(this.components);
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
@@ -134,7 +134,7 @@ namespace EvreBex
             this.btnNoImg.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnNoImg.Name = "btnNoImg";
             this.btnNoImg.Text = "Use No Image";
-            this.btnNoImg.Click += new System.EventHandler(this.button_Click);
+            this.btnNoImg.Click += new System.EventHandler(this.btnNoImg_Click);
             // 
             // btnAddItem
             // 
@@ -143,24 +143,24 @@ namespace EvreBex
             this.btnAddItem.ForeColor = System.Drawing.Color.Black;
             this.btnAddItem.Name = "btnAddItem";
             this.btnAddItem.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.buttonItem1,
-            this.buttonItem2});
+            this.btnAddGroup,
+            this.btnAddIcon});
             this.btnAddItem.Text = "Add...";
-            this.btnAddItem.Click += new System.EventHandler(this.buttonItem1_Click);
+            this.btnAddItem.Click += new System.EventHandler(this.btnAddItem_Click);
             // 
-            // buttonItem1
+            // btnAddGroup
             // 
-            this.buttonItem1.ForeColor = System.Drawing.Color.Black;
-            this.buttonItem1.Name = "buttonItem1";
-            this.buttonItem1.Text = "Icon Groups";
-            this.buttonItem1.Click += new System.EventHandler(this.buttonNeg2_Click);
+            this.btnAddGroup.ForeColor = System.Drawing.Color.Black;
+            this.btnAddGroup.Name = "btnAddGroup";
+            this.btnAddGroup.Text = "Icon Groups";
+            this.btnAddGroup.Click += new System.EventHandler(this.btnAddGroup_Click);
             // 
-            // buttonItem2
+            // btnAddIcon
             // 
-            this.buttonItem2.ForeColor = System.Drawing.Color.Black;
-            this.buttonItem2.Name = "buttonItem2";
-            this.buttonItem2.Text = "Individual Icons";
-            this.buttonItem2.Click += new System.EventHandler(this.buttonNeg1_Click);
+            this.btnAddIcon.ForeColor = System.Drawing.Color.Black;
+            this.btnAddIcon.Name = "btnAddIcon";
+            this.btnAddIcon.Text = "Individual Icons";
+            this.btnAddIcon.Click += new System.EventHandler(this.btnAddIcon_Click);
             // 
             // btnRemoveItem
             // 
@@ -169,23 +169,23 @@ namespace EvreBex
             this.btnRemoveItem.ForeColor = System.Drawing.Color.Black;
             this.btnRemoveItem.Name = "btnRemoveItem";
             this.btnRemoveItem.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.buttonItem3,
-            this.buttonItem4});
+            this.btnRemoveGroup,
+            this.btnRemoveIcon});
             this.btnRemoveItem.Text = "Remove...";
             // 
-            // buttonItem3
+            // btnRemoveGroup
             // 
-            this.buttonItem3.ForeColor = System.Drawing.Color.Black;
-            this.buttonItem3.Name = "buttonItem3";
-            this.buttonItem3.Text = "Icon Groups";
-            this.buttonItem3.Click += new System.EventHandler(this.buttonItem3_Click);
+            this.btnRemoveGroup.ForeColor = System.Drawing.Color.Black;
+            this.btnRemoveGroup.Name = "btnRemoveGroup";
+            this.btnRemoveGroup.Text = "Icon Groups";
+            this.btnRemoveGroup.Click += new System.EventHandler(this.btnRemoveGroup_Click);
             // 
-            // buttonItem4
+            // btnRemoveIcon
             // 
-            this.buttonItem4.ForeColor = System.Drawing.Color.Black;
-            this.buttonItem4.Name = "buttonItem4";
-            this.buttonItem4.Text = "Individual Icons";
-            this.buttonItem4.Click += new System.EventHandler(this.buttonItem4_Click);
+            this.btnRemoveIcon.ForeColor = System.Drawing.Color.Black;
+            this.btnRemoveIcon.Name = "btnRemoveIcon";
+            this.btnRemoveIcon.Text = "Individual Icons";
+            this.btnRemoveIcon.Click += new System.EventHandler(this.btnRemoveIcon_Click);
             // 
             // listView1
             // 
@@ -286,10 +286,10 @@ namespace EvreBex
         private DevComponents.DotNetBar.ButtonItem btnNoImg;
         private DevComponents.DotNetBar.ButtonItem btnAddItem;
         private DevComponents.DotNetBar.ButtonItem btnRemoveItem;
-        private DevComponents.DotNetBar.ButtonItem buttonItem1;
-        private DevComponents.DotNetBar.ButtonItem buttonItem2;
-        private DevComponents.DotNetBar.ButtonItem buttonItem3;
-        private DevComponents.DotNetBar.ButtonItem buttonItem4;
+        private DevComponents.DotNetBar.ButtonItem btnAddGroup;
+        private DevComponents.DotNetBar.ButtonItem btnAddIcon;
+        private DevComponents.DotNetBar.ButtonItem btnRemoveGroup;
+        private DevComponents.DotNetBar.ButtonItem btnRemoveIcon;
         private System.Windows.Forms.ListView listView1;
         private Ookii.Dialogs.InputDialog inputDialog1;
         public DevComponents.DotNetBar.RibbonControl metroShell1;

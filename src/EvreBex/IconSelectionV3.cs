@@ -31,7 +31,7 @@ namespace EvreBex
         /// "Use No Image": stores the blank resource image and a status text instead of a file
         /// path, then closes.
         /// </summary>
-        private void button_Click(object sender, EventArgs e)
+        private void btnNoImg_Click(object sender, EventArgs e)
         {
             pb1.Image = ErrorDesigner.Properties.Resources.blank;
             pb1ImageLocation = "No icon is selected!";
@@ -43,7 +43,7 @@ namespace EvreBex
         /// whole list file and writes it back, so that file must already exist or the StreamReader
         /// throws.
         /// </summary>
-        private async void buttonNeg1_Click(object sender, EventArgs e)
+        private async void btnAddIcon_Click(object sender, EventArgs e)
         {
             this.pictureFinder.FileName = "";
             this.pictureFinder.Filter = "JPEG Files (.jpg)|*.jpg|GIF Files(.gif)|*.gif|Portable Network Graphic files(PNG Files)|*.png|Icon Files(ICO Files)|*.ico";
@@ -114,13 +114,13 @@ namespace EvreBex
                             this.pb1.Image = ErrorDesigner.Properties.Resources.blank;
                             // Calls itself again so the user can pick another file after the
                             // error.
-                            this.buttonNeg1_Click(this, e);
+                            this.btnAddIcon_Click(this, e);
                         }
                         else
                         {
                             MessageBox.Show("The size of the image has to be the following dimensions:  48 by 48 pixels or less.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             this.pb1.Image = ErrorDesigner.Properties.Resources.blank;
-                            this.buttonNeg1_Click(this, e);
+                            this.btnAddIcon_Click(this, e);
                         }
                     }
                 }
@@ -211,7 +211,7 @@ namespace EvreBex
             }
         }
 
-        private void buttonItem1_Click(object sender, EventArgs e)
+        private void btnAddItem_Click(object sender, EventArgs e)
         {
 
         }
@@ -309,7 +309,7 @@ namespace EvreBex
         /// Adds an icon library as its own group, named after its full path as on a reload, and
         /// appends that path to the list file.
         /// </summary>
-        private async void buttonNeg2_Click(object sender, EventArgs e)
+        private async void btnAddGroup_Click(object sender, EventArgs e)
         {
             this.pictureFinder.FileName = "";
             this.pictureFinder.Filter = "Dynamic Link Libraries (*.dll)|*.dll|Executable Files (*.exe)|*.exe";
@@ -347,7 +347,7 @@ namespace EvreBex
         /// Removes the selected user-added pictures. The first item outside "Your Icons" stops the
         /// loop, and items after it are left as they are.
         /// </summary>
-        private async void buttonItem4_Click(object sender, EventArgs e)
+        private async void btnRemoveIcon_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in this.listView1.SelectedItems)
             {
@@ -399,7 +399,7 @@ namespace EvreBex
         /// Removes a library group after confirmation, drops its header line from the list file,
         /// then closes the dialog with Abort.
         /// </summary>
-        private async void buttonItem3_Click(object sender, EventArgs e)
+        private async void btnRemoveGroup_Click(object sender, EventArgs e)
         {
             DialogResult dr = DialogResult.None;
             ListViewGroup myGroup = new ListViewGroup();
