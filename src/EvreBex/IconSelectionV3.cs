@@ -251,13 +251,12 @@ namespace EvreBex
                         this.Invoke(
                             (MethodInvoker)(() =>
                             {
-                                ListViewGroup lstVwGrp = new ListViewGroup(input);
                                 int groupIndex = 0;
                                 int actualIndex = 0;
                                 // Finds the group by header text. If no header matches, groupIndex
                                 // stays 0 and the icon goes to "Your Icons".
                                 foreach (ListViewGroup group in this.listView1.Groups)
-                                    if (group.Header == lstVwGrp.Header)
+                                    if (group.Header == input)
                                         groupIndex = actualIndex;
                                     else
                                         actualIndex++;
@@ -361,8 +360,6 @@ namespace EvreBex
                 // file is rewritten once for each subitem, dropping the lines equal to its text.
                 foreach (ListViewItem.ListViewSubItem lvsi in item.SubItems)
                 {
-                    string textToRemove = lvsi.Text;
-
                     List<string> oldText = new List<string>();
 
                     using (StreamReader sr = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\EvreBex\Settings\ImageListLocation.scImgLst"))
