@@ -19,11 +19,11 @@ namespace ErrorDesigner
         private DevComponents.DotNetBar.StyleManager styleManager1;
 
         private DevComponents.DotNetBar.ButtonItem deleteBtn;
-        private DevComponents.DotNetBar.ButtonItem buttonItem4;
-        private DevComponents.DotNetBar.ButtonItem buttonItem6;
+        private DevComponents.DotNetBar.ButtonItem deleteRowBtn;
+        private DevComponents.DotNetBar.ButtonItem deleteAllBtn;
         private DevComponents.DotNetBar.ButtonItem previewBtn;
-        private DevComponents.DotNetBar.ButtonItem buttonItem7;
-        private DevComponents.DotNetBar.ButtonItem buttonItem1;
+        private DevComponents.DotNetBar.ButtonItem generateBtn;
+        private DevComponents.DotNetBar.ButtonItem helpBtn;
         public VistaFolderBrowserDialog folderBrowser;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
@@ -33,7 +33,7 @@ namespace ErrorDesigner
         private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column7;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
-        private ButtonItem buttonItem2;
+        private ButtonItem widthModeBtn;
         public DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
         public string myData = string.Empty;
         public bool ClipboardData = false;
@@ -50,7 +50,7 @@ namespace ErrorDesigner
         {
         }
 
-        private void buttonItem6_Click(object sender, EventArgs e)
+        private void deleteAllBtn_Click(object sender, EventArgs e)
         {
             DialogResult result;
             // Asks before wiping the grid, because clearing rows has no undo.
@@ -561,7 +561,7 @@ namespace ErrorDesigner
 
         }
 
-        private void buttonItem4_Click(object sender, EventArgs e)
+        private void deleteRowBtn_Click(object sender, EventArgs e)
         {
             // Removes each selected row by its current index. The grid's blank new row cannot be
             // removed, so it is left when it is selected too.
@@ -572,7 +572,7 @@ namespace ErrorDesigner
             }
         }
 
-        private void buttonItem1_Click(object sender, EventArgs e)
+        private void helpBtn_Click(object sender, EventArgs e)
         {
             // These usage rules are only advice. Blank cells are read as empty strings, and
             // preview also works from a cell selection.
@@ -583,7 +583,7 @@ namespace ErrorDesigner
                 ,"Information for your head", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
 
-        private async void buttonItem7_Click(object sender, EventArgs e)
+        private async void generateBtn_Click(object sender, EventArgs e)
         {
             // Only SelectedPath is checked afterwards, not the dialog result. A dialog closed
             // without a choice leaves the path empty and falls through to the error message below.
@@ -1100,8 +1100,8 @@ namespace ErrorDesigner
             // Reinable the Edit / Preview button(s)
             deleteBtn.Enabled = true;
             previewBtn.Enabled = true;
-            buttonItem1.Enabled = true;
-            buttonItem7.Enabled = true;
+            helpBtn.Enabled = true;
+            generateBtn.Enabled = true;
         }
 
         /// <summary>
@@ -1113,8 +1113,8 @@ namespace ErrorDesigner
             // Here, we have to disable all certain editing buttons until we are done editing the cell
             deleteBtn.Enabled = false;
             previewBtn.Enabled = false;
-            buttonItem1.Enabled = false;
-            buttonItem7.Enabled = false;
+            helpBtn.Enabled = false;
+            generateBtn.Enabled = false;
         }
 
         private void DataImport_Shown(object sender, EventArgs e)
@@ -1279,29 +1279,29 @@ namespace ErrorDesigner
         /// Cycles the caption Fit, 25%, 50%, 75%, back to Fit. Any caption outside these four is
         /// left unchanged. Only the caption changes here; this button is created disabled.
         /// </summary>
-        private void buttonItem2_Click(object sender, EventArgs e)
+        private void widthModeBtn_Click(object sender, EventArgs e)
         {
             // We need to check our width mode
-            if (buttonItem2.Text == "Width Mode:  Fit")
+            if (widthModeBtn.Text == "Width Mode:  Fit")
             {
-                buttonItem2.Text = "Width Mode:  25%";
+                widthModeBtn.Text = "Width Mode:  25%";
             }
-            else if (buttonItem2.Text == "Width Mode:  25%")
+            else if (widthModeBtn.Text == "Width Mode:  25%")
             {
-                buttonItem2.Text = "Width Mode:  50%";
+                widthModeBtn.Text = "Width Mode:  50%";
             }
-            else if (buttonItem2.Text == "Width Mode:  50%")
+            else if (widthModeBtn.Text == "Width Mode:  50%")
             {
-                buttonItem2.Text = "Width Mode:  75%";
+                widthModeBtn.Text = "Width Mode:  75%";
             }
-            else if (buttonItem2.Text == "Width Mode:  75%")
+            else if (widthModeBtn.Text == "Width Mode:  75%")
             {
-                buttonItem2.Text = "Width Mode:  Fit";
+                widthModeBtn.Text = "Width Mode:  Fit";
             }
             // The shell is repainted and messages pumped so the new caption shows at once.
             metroShell1.Invalidate();
             Application.DoEvents();
-            buttonItem2.Refresh();
+            widthModeBtn.Refresh();
             Application.DoEvents();
         }
 
@@ -1327,12 +1327,12 @@ namespace ErrorDesigner
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.metroShell1 = new DevComponents.DotNetBar.Metro.MetroShell();
             this.deleteBtn = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem4 = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem6 = new DevComponents.DotNetBar.ButtonItem();
+            this.deleteRowBtn = new DevComponents.DotNetBar.ButtonItem();
+            this.deleteAllBtn = new DevComponents.DotNetBar.ButtonItem();
             this.previewBtn = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem2 = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem7 = new DevComponents.DotNetBar.ButtonItem();
+            this.helpBtn = new DevComponents.DotNetBar.ButtonItem();
+            this.widthModeBtn = new DevComponents.DotNetBar.ButtonItem();
+            this.generateBtn = new DevComponents.DotNetBar.ButtonItem();
             this.styleManager1 = new DevComponents.DotNetBar.StyleManager(this.components);
             this.dataGridViewX1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1357,9 +1357,9 @@ namespace ErrorDesigner
             this.metroShell1.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.deleteBtn,
             this.previewBtn,
-            this.buttonItem1,
-            this.buttonItem2,
-            this.buttonItem7});
+            this.helpBtn,
+            this.widthModeBtn,
+            this.generateBtn});
             this.metroShell1.KeyTipsFont = new System.Drawing.Font("Tahoma", 7F);
             this.metroShell1.Location = new System.Drawing.Point(0, 0);
             this.metroShell1.Name = "metroShell1";
@@ -1392,21 +1392,21 @@ namespace ErrorDesigner
             this.deleteBtn.Icon = ((System.Drawing.Icon)(resources.GetObject("deleteBtn.Icon")));
             this.deleteBtn.Name = "deleteBtn";
             this.deleteBtn.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.buttonItem4,
-            this.buttonItem6});
+            this.deleteRowBtn,
+            this.deleteAllBtn});
             this.deleteBtn.Text = "Delete";
             // 
-            // buttonItem4
+            // deleteRowBtn
             // 
-            this.buttonItem4.Name = "buttonItem4";
-            this.buttonItem4.Text = "Selected Row";
-            this.buttonItem4.Click += new System.EventHandler(this.buttonItem4_Click);
+            this.deleteRowBtn.Name = "deleteRowBtn";
+            this.deleteRowBtn.Text = "Selected Row";
+            this.deleteRowBtn.Click += new System.EventHandler(this.deleteRowBtn_Click);
             // 
-            // buttonItem6
+            // deleteAllBtn
             // 
-            this.buttonItem6.Name = "buttonItem6";
-            this.buttonItem6.Text = "Everything";
-            this.buttonItem6.Click += new System.EventHandler(this.buttonItem6_Click);
+            this.deleteAllBtn.Name = "deleteAllBtn";
+            this.deleteAllBtn.Text = "Everything";
+            this.deleteAllBtn.Click += new System.EventHandler(this.deleteAllBtn_Click);
             // 
             // previewBtn
             // 
@@ -1417,34 +1417,34 @@ namespace ErrorDesigner
             this.previewBtn.Text = "Preview";
             this.previewBtn.Click += new System.EventHandler(this.previewBtn_Click);
             // 
-            // buttonItem1
+            // helpBtn
             // 
-            this.buttonItem1.BeginGroup = true;
-            this.buttonItem1.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            this.buttonItem1.Icon = ((System.Drawing.Icon)(resources.GetObject("buttonItem1.Icon")));
-            this.buttonItem1.Name = "buttonItem1";
-            this.buttonItem1.Tooltip = "Click here to know how to use this new feature.";
-            this.buttonItem1.Click += new System.EventHandler(this.buttonItem1_Click);
+            this.helpBtn.BeginGroup = true;
+            this.helpBtn.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            this.helpBtn.Icon = ((System.Drawing.Icon)(resources.GetObject("helpBtn.Icon")));
+            this.helpBtn.Name = "helpBtn";
+            this.helpBtn.Tooltip = "Click here to know how to use this new feature.";
+            this.helpBtn.Click += new System.EventHandler(this.helpBtn_Click);
             // 
-            // buttonItem2
+            // widthModeBtn
             // 
-            this.buttonItem2.Enabled = false;
-            this.buttonItem2.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
-            this.buttonItem2.Name = "buttonItem2";
-            this.buttonItem2.Text = "Width Mode:  Fit";
-            this.buttonItem2.Tooltip = "Width Mode allows you to restrict the size of an error message to a certain perce" +
+            this.widthModeBtn.Enabled = false;
+            this.widthModeBtn.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
+            this.widthModeBtn.Name = "widthModeBtn";
+            this.widthModeBtn.Text = "Width Mode:  Fit";
+            this.widthModeBtn.Tooltip = "Width Mode allows you to restrict the size of an error message to a certain perce" +
     "ntage of the screen width.";
-            this.buttonItem2.Click += new System.EventHandler(this.buttonItem2_Click);
+            this.widthModeBtn.Click += new System.EventHandler(this.widthModeBtn_Click);
             // 
-            // buttonItem7
+            // generateBtn
             // 
-            this.buttonItem7.BeginGroup = true;
-            this.buttonItem7.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            this.buttonItem7.Icon = ((System.Drawing.Icon)(resources.GetObject("buttonItem7.Icon")));
-            this.buttonItem7.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
-            this.buttonItem7.Name = "buttonItem7";
-            this.buttonItem7.Text = "Finish and Generate";
-            this.buttonItem7.Click += new System.EventHandler(this.buttonItem7_Click);
+            this.generateBtn.BeginGroup = true;
+            this.generateBtn.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            this.generateBtn.Icon = ((System.Drawing.Icon)(resources.GetObject("generateBtn.Icon")));
+            this.generateBtn.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
+            this.generateBtn.Name = "generateBtn";
+            this.generateBtn.Text = "Finish and Generate";
+            this.generateBtn.Click += new System.EventHandler(this.generateBtn_Click);
             // 
             // styleManager1
             // 
