@@ -1171,11 +1171,10 @@ namespace ErrorDesigner
                         if (iItem == 0)
                         {
                             // Strip special characters from our username
-                            string str = items[0];
                             // Keeps only ASCII letters, digits, space and hyphen. E.g. "j.doe_99!"
                             // becomes "jdoe99".
                             System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^a-zA-Z0-9 -]");
-                            items[iItem] = rgx.Replace(str, "");
+                            items[iItem] = rgx.Replace(items[0], "");
                             // Lets the window repaint between cells so large pastes do not freeze
                             // the UI, at the cost of allowing other events to run mid-paste.
                             System.Windows.Forms.Application.DoEvents();
@@ -1215,10 +1214,8 @@ namespace ErrorDesigner
             char[] delimiter = new char[] { '\t' };
 
             // we now need to take our myData and split it up
-            string stringInClipboard = myData;
-
             // Split input to lines and then to columns
-            string[] lineList = stringInClipboard.Split(lines, StringSplitOptions.RemoveEmptyEntries);
+            string[] lineList = myData.Split(lines, StringSplitOptions.RemoveEmptyEntries);
 
             // Get index to first selected cell
             int rowStart = grid.SelectedCells[0].RowIndex;//get the column index of the selected cells
@@ -1246,9 +1243,8 @@ namespace ErrorDesigner
                         if (iItem == 0)
                         {
                             // Strip special characters from our username
-                            string str = items[0];
                             System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^a-zA-Z0-9 -]");
-                            items[iItem] = rgx.Replace(str, "");
+                            items[iItem] = rgx.Replace(items[0], "");
                             System.Windows.Forms.Application.DoEvents();
                         }
 
