@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ErrorDesigner.Tests
 {
-    // The icon picker's jobs; each test starts with an empty list file and restores it.
+    // Tests of the icon picker; each starts with an empty list file and restores it.
     public class IconTests : IDisposable, IClassFixture<IconTests.Files>
     {
         static readonly string Settings = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\EvreBex\Settings", ListFile = Settings + @"\ImageListLocation.scImgLst";
